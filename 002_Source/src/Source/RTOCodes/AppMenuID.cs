@@ -1,0 +1,7 @@
+namespace RTO_Codes_India
+{
+    public enum AppMenuID
+    {
+        CopyID
+    }
+}
