@@ -62,7 +62,6 @@ namespace Android.Content.PM
 {
 	public enum ScreenOrientation
 	{
-		Unspecified = -1,
 		Portrait = 1
 	}
 }
