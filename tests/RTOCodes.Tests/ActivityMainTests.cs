@@ -59,9 +59,11 @@ namespace RTOCodes.Tests
 		public void StartWithAnUnreadableDatabaseShowsAnError ()
 		{
 			File.WriteAllText (DbFile, "not a database");
-			Start ();
+			ActivityMain activity = Start ();
 
 			Assert.Equal ("RTO Codes: Error loading data.", _screen.ToString ().Trim ());
+			Assert.Equal (new[] { "", "", "" }, Search (activity, "MH-12"));
+			Assert.EndsWith ("RTO code invalid or No data found.", _screen.ToString ().Trim ());
 		}
 
 		[Fact]
@@ -70,6 +72,7 @@ namespace RTOCodes.Tests
 			ActivityMain activity = Start ();
 
 			Assert.Equal (new[] { "Pune RTO", "Sangamwadi, Pune", "N/A" }, Search (activity, " MH-12 "));
+			// RJ-14's address and contact are NULL in the database.
 			Assert.Equal (new[] { "Jaipur RTO", "N/A", "N/A" }, Search (activity, "RJ-14"));
 		}
 

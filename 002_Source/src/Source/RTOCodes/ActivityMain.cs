@@ -108,15 +108,15 @@ namespace RTO_Codes_India
             imm.HideSoftInputFromWindow(txtCode.WindowToken, HideSoftInputFlags.None);
 
             String strCode = txtCode.Text.Trim();
-            int index = _list.IndexOf(strCode);
+            int index = _list == null ? -1 : _list.IndexOf(strCode);
             if (index != -1)
             {
                 DataRow dataRow = _dataTable.Rows[index];
 
                 String name, address, contact;
-                name = (String)dataRow["Name"];
-                address = (String)dataRow["Address"];
-                contact = (String)dataRow["Contact_Number"];
+                name = dataRow["Name"] as String;
+                address = dataRow["Address"] as String;
+                contact = dataRow["Contact_Number"] as String;
 
                 if (String.IsNullOrWhiteSpace(address))
                 {
