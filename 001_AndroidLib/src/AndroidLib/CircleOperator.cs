@@ -22,8 +22,8 @@ namespace AndroidLib
 
 		public override bool Equals (object obj)
 		{
-			CircleOperator cc = obj as CircleOperator;
-			return cc != null && Equals (cc);
+			CircleOperator other = obj as CircleOperator;
+			return other != null && Equals (other);
 		}
 
 		public override int GetHashCode ()

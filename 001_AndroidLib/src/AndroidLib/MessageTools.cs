@@ -20,7 +20,7 @@ namespace AndroidLib
 			using (AlertDialog.Builder builder = new AlertDialog.Builder (context)) {
 				builder.SetMessage (s);
 				builder.SetTitle (_appName);
-				builder.SetNeutralButton ("OK", (param0, param1) => {
+				builder.SetNeutralButton ("OK", (sender, e) => {
 				});
 				using (AlertDialog alertDialog = builder.Create ()) {
 					alertDialog.Show ();
