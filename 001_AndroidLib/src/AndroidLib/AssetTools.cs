@@ -14,7 +14,7 @@ namespace AndroidLib
 						using (Stream fileStream = new FileStream (targetFileName, FileMode.Create)) {
 							byte[] buffer = new byte[8192];
 							int bytesRead;
-							while ((bytesRead = assetStream.Read (buffer, 0, 8192)) > 0) {
+							while ((bytesRead = assetStream.Read (buffer, 0, buffer.Length)) > 0) {
 								fileStream.Write (buffer, 0, bytesRead);
 							}
 							fileStream.Flush ();

@@ -65,9 +65,9 @@ namespace AndroidLib
 			int mnc;
 			if (int.TryParse (s.Substring (3, 2), out mnc)) {
 				if (NetworkManager.TryGetValue (mcc, mnc, out result)) {
-					hniLength = 5;
+					hniLength = GetInfo.MIN_HNI_LENGTH;
 					return true;
-				} else if (mcc == 405 && s.Length > 5 && int.TryParse (s.Substring (3, 3), out mnc) &&
+				} else if (mcc == 405 && s.Length > GetInfo.MIN_HNI_LENGTH && int.TryParse (s.Substring (3, 3), out mnc) &&
 					NetworkManager.TryGetValue (mcc, mnc, out result)) {
 					hniLength = 6;
 					return true;
