@@ -36,8 +36,7 @@ namespace AndroidLib
 			string fontType = LIGHT;
 
 			if (null != originalTypeface) {
-				TypefaceStyle typefaceStyle = originalTypeface.Style;
-				switch (typefaceStyle) {
+				switch (originalTypeface.Style) {
 				case TypefaceStyle.Bold:
 					fontType = BOLD;
 					break;
